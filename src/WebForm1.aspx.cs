@@ -15,7 +15,7 @@ namespace AWSProject
         {
             MemcachedClient mc = new MemcachedClient();
             mc.Store("userName", dal.getName(Convert.ToInt32(Session["uid"])));
-            lblUser.Text = mc.Get("username");
+            lblUser.Text = mc.Get("userName");
 
             string firstName;
             string lastName;

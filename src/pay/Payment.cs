@@ -103,4 +103,6 @@ namespace AWSProject.pay
                 && string.Compare(wsUri.Host, "localHost", StringComparison.OrdinalIgnoreCase) == 0;
         }
     }
+
+    public delegate void makePaymentCompletedEventHandler(object sender, AsyncCompletedEventArgs e);
 }

@@ -1,0 +1,7 @@
+namespace AWSProject
+{
+    public partial class WebForm10
+    {
+        protected global::System.Web.UI.WebControls.GridView gvAppliedStudents;
+    }
+}

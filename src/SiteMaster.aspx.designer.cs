@@ -1,0 +1,7 @@
+namespace AWSProject
+{
+    public partial class SiteMaster
+    {
+        protected global::System.Web.UI.WebControls.HyperLink hylLogin;
+    }
+}

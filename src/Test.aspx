@@ -1,0 +1,1 @@
+<%@ Page Language="C#" MasterPageFile="~/Site.Master" CodeBehind="Test.aspx.cs" Inherits="AWSProject.Test" %>
