@@ -3,14 +3,13 @@
 # "bash run.sh test" then runs the tests against it.
 set -e
 cd "$(dirname "$0")"
-if ! command -v fastcgi-mono-server4 nginx mariadb memcached Xvfb xdotool > /dev/null; then
+if ! command -v fastcgi-mono-server4 nginx mariadb memcached > /dev/null; then
     apt-get update
-    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel mono-fastcgi-server4 nginx-light mariadb-server memcached xvfb xdotool
+    DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel mono-fastcgi-server4 nginx-light mariadb-server memcached
 fi
 service mariadb start
 mariadb < db/schema.sql
 service memcached start
-pgrep Xvfb > /dev/null || (Xvfb :99 > /dev/null 2>&1 &)
 dotnet build src/AWSProject.csproj
 cat > /etc/nginx/conf.d/awsproject.conf <<CONF
 server {
@@ -26,7 +25,7 @@ server {
 CONF
 nginx -s reload 2> /dev/null || nginx
 while pkill -f fastcgi-mono-server4; do sleep 1; done
-DISPLAY=:99 nohup fastcgi-mono-server4 /applications=/:$PWD/src/ /socket=tcp:127.0.0.1:9000 > /tmp/awsproject.log 2>&1 &
+nohup fastcgi-mono-server4 /applications=/:$PWD/src/ /socket=tcp:127.0.0.1:9000 > /tmp/awsproject.log 2>&1 &
 timeout 300 bash -c "until curl -sf -o /dev/null http://127.0.0.1:8080/Login.aspx; do sleep 2; done"
 if [ "$1" = test ]; then
     dotnet test tests

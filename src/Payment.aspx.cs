@@ -11,8 +11,8 @@ namespace AWSProject
     public partial class WebForm8 : System.Web.UI.Page
     {
         DataAccessLayer dal = new DataAccessLayer();
-        private static List<int> uids = new List<int>();
-        private static List<int> cIds = new List<int>();
+        private List<int> uids = new List<int>();
+        private List<int> cIds = new List<int>();
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -53,6 +53,8 @@ namespace AWSProject
             {
                 dal.makePayment(Convert.ToInt32(Session["uid"]), uids[i], cIds[i]);
             }
+            uids.Clear();
+            cIds.Clear();
 
             lblStatus.Text = "Payment Done!!!";
             lblStatus.ForeColor = System.Drawing.Color.Green;

@@ -10,9 +10,19 @@ namespace AWSProject
 {
     public class temp
     {
-        public static List<int> ids = new List<int>();
+        public static List<int> ids { get { return cart("ids"); } set { HttpContext.Current.Session["ids"] = value; } }
 
-        public static List<int> cids = new List<int>();
+        public static List<int> cids { get { return cart("cids"); } set { HttpContext.Current.Session["cids"] = value; } }
+
+        static List<int> cart(string key)
+        {
+            if (HttpContext.Current.Session[key] == null)
+            {
+                HttpContext.Current.Session[key] = new List<int>();
+            }
+            return (List<int>)HttpContext.Current.Session[key];
+        }
+
         public void getId(List<int> id)
         {
             ids = id;
@@ -29,12 +39,15 @@ namespace AWSProject
     public partial class WebForm7 : System.Web.UI.Page
     {
         DataAccessLayer dal = new DataAccessLayer();
-        static int count = 0;
-        static List<int> univIds = new List<int>();
-        static List<int> cIds = new List<int>();
+        int count = 0;
+        List<int> univIds;
+        List<int> cIds;
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            univIds = temp.ids;
+            cIds = temp.cids;
+            count = univIds.Count;
             lblNoOfItems.Visible = false;
             hlShopping.Visible = false;
             hlShopping.NavigateUrl = "PaymentPage.aspx";

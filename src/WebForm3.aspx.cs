@@ -4,7 +4,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using System.Windows.Forms;
 
 namespace AWSProject
 {
@@ -41,12 +40,11 @@ namespace AWSProject
             int returnVal = dal.addUser(username, password, email, uid);
             if (returnVal == 0)
             {
-                MessageBox.Show("User Added Successfully");
-                Response.Redirect("Login.aspx");
+                ClientScript.RegisterStartupScript(GetType(), "message", "alert('User Added Successfully'); window.location = 'Login.aspx';", true);
             }
             else
             {
-                MessageBox.Show("Error!!!");
+                ClientScript.RegisterStartupScript(GetType(), "message", "alert('Error!!!');", true);
             }
 
         }
@@ -64,7 +62,7 @@ namespace AWSProject
             }
             else
             {
-                MessageBox.Show("Error!!!");
+                ClientScript.RegisterStartupScript(GetType(), "message", "alert('Error!!!');", true);
             }
         }
     }

@@ -15,7 +15,9 @@ namespace AWSProject
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
             int uId = Convert.ToInt32(Session["uId"]);
-            int returnVal = dal.updateStudentProfile(uId, txtFirstName.Text, txtLastName.Text, txtEmail.Text, Convert.ToInt32(txtGRE.Text), Convert.ToInt32(txtTOEFL.Text), txtUniversity.Text);
+            int gre;
+            int toefl;
+            int returnVal = int.TryParse(txtGRE.Text, out gre) && int.TryParse(txtTOEFL.Text, out toefl) ? dal.updateStudentProfile(uId, txtFirstName.Text, txtLastName.Text, txtEmail.Text, gre, toefl, txtUniversity.Text) : 1;
             if (returnVal == 0)
             {
                 lblStatus.Text = "Details updated Successfully...";

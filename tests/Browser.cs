@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
 
@@ -54,20 +53,6 @@ namespace AWSProject.Tests
             Url = response.RequestMessage!.RequestUri!.ToString();
             Page = response.Content.ReadAsStringAsync().Result;
             return Page;
-        }
-
-        // Runs a post that shows a message box on the server's screen, and closes the box with xdotool.
-        public bool PostClosingMessageBox(params string[] fields)
-        {
-            Task<string> post = Task.Run(() => Post(fields));
-            bool closed = false;
-            while (!post.Wait(500))
-            {
-                var xdotool = Process.Start(new ProcessStartInfo("xdotool", "search --onlyvisible --name ^OK$ windowfocus --sync key Return") { Environment = { ["DISPLAY"] = ":99" } })!;
-                xdotool.WaitForExit();
-                closed |= xdotool.ExitCode == 0;
-            }
-            return closed;
         }
     }
 }

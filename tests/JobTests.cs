@@ -17,7 +17,11 @@ namespace AWSProject.Tests
             browser.Get("Register.aspx");
             browser.Post("RadioButtonList1=" + role);
             if (role == "student")
-                Assert.True(browser.PostClosingMessageBox("txtUserName=" + name, "txtPassword=pw", "txtEmail=" + name + "@mail", "btnStudentRegister=Register"));
+            {
+                browser.Post("txtUserName=" + name, "txtPassword=pw", "txtEmail=" + name + "@mail", "btnStudentRegister=Register");
+                Assert.Contains("alert('User Added Successfully'); window.location = 'Login.aspx';", browser.Page);
+                browser.Get("Login.aspx");
+            }
             else
                 browser.Post("txtUnivUserName=" + name, "txtUnivPassword=pw", "txtUnivEmail=" + name + "@mail", "btnUniversityRegister=Register");
             return browser;
@@ -88,11 +92,12 @@ namespace AWSProject.Tests
         public void RegisteringATakenUserNameShowsAnError()
         {
             string name = NewName("s");
-            Assert.EndsWith("/Login.aspx", Register("student", name).Url);
+            Register("student", name);
             var again = new Browser();
             again.Get("Register.aspx");
             again.Post("RadioButtonList1=university");
-            Assert.True(again.PostClosingMessageBox("txtUnivUserName=" + name, "txtUnivPassword=pw", "txtUnivEmail=x@mail", "btnUniversityRegister=Register"));
+            again.Post("txtUnivUserName=" + name, "txtUnivPassword=pw", "txtUnivEmail=x@mail", "btnUniversityRegister=Register");
+            Assert.Contains("alert('Error!!!');", again.Page);
             Assert.EndsWith("/Register.aspx", again.Url);
         }
 
@@ -131,6 +136,9 @@ namespace AWSProject.Tests
             Assert.Equal("Details updated Successfully...", student.Label("lblStatus"));
             student.Get("StudentHomePage.aspx");
             Assert.Equal(new[] { "Ann", "Lee", "ann@mail", "320", "110", "Old U" }, Labels(student, "lblFirstName", "lblLastName", "lblEmailId", "lblGRE", "lblTOEFL", "lblUniversity"));
+            student.Click("Edit Profile");
+            student.Post("txtFirstName=Ann", "txtLastName=Lee", "txtEmail=ann@mail", "txtGRE=", "txtTOEFL=110", "txtUniversity=New U", "btnSubmit=Submit");
+            Assert.Equal("Error!!!", student.Label("lblStatus"));
         }
 
         [Fact]
@@ -148,28 +156,32 @@ namespace AWSProject.Tests
             Assert.DoesNotContain("<td>" + name + "</td>", student.Page);
             student.Post("ddlCountry=C" + name, "btnSearch=Search");
             student.Click("Add to cart");
-            int items = int.Parse(student.Label("lblNoOfItems"));
+            Assert.Equal("1", student.Label("lblNoOfItems"));
             student.Click("Add to cart", 1);
-            Assert.Equal(items + 1, int.Parse(student.Label("lblNoOfItems")));
+            Assert.Equal("2", student.Label("lblNoOfItems"));
         }
 
         [Fact]
         public void PayingRecordsTheApplicationsInTheCart()
         {
-            string name = NewName("u");
+            string name = NewName("u"), other = NewName("u");
             University(name, "4");
+            University(other, "2");
             var student = LogIn("student", NewName("s"));
             AddToCart(student, name);
+            AddToCart(LogIn("student", NewName("s")), other);
             student.Get("PaymentPage.aspx");
             Assert.Contains(">" + name + "</td><td>Business Administration</td><td>120<", student.Page);
-            int total = Regex.Matches(student.Page, "<td>(\\d+)</td>\\s*</tr>").Sum(fee => int.Parse(fee.Groups[1].Value));
-            Assert.Equal(total.ToString(), student.Label("lblCost"));
+            Assert.Equal("120", student.Label("lblCost"));
             Assert.DoesNotContain("btnPay", student.Page);
             student.Post("Button1=Checkout");
             student.Post("btnPay=Pay");
             Assert.Equal("Payment Done!!!", student.Label("lblStatus"));
             student.Get("AppliedUniversities.aspx");
             Assert.Contains(">" + name + "</td><td>Business Administration</td><td>Applied<", student.Page);
+            Assert.DoesNotContain(">" + other + "<", student.Page);
+            student.Get("PaymentPage.aspx");
+            Assert.Equal("0", student.Label("lblCost"));
         }
 
         [Fact]
