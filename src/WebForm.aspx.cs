@@ -21,20 +21,20 @@ namespace AWSProject
         }
         protected void btnLogin_Click(object sender, EventArgs e)
         {
-            int uid;
+            int loginType;
             if (rblLoginType.SelectedValue.Equals("StudentLogin"))
             {
-                uid = 0;
+                loginType = 0;
             }
             else
             {
-                uid = 1;
+                loginType = 1;
             }
-            if (dal.validateLogin(txtUserName.Text, txtPassword.Text, uid) != 0)
+            if (dal.validateLogin(txtUserName.Text, txtPassword.Text, loginType) != 0)
             {
                 Session["uId"] = dal.getId(txtUserName.Text, txtPassword.Text);
-                Session["loginType"] = uid;
-                if (uid == 0)
+                Session["loginType"] = loginType;
+                if (loginType == 0)
                     Response.Redirect("StudentHomePage.aspx");
                 else
                     Response.Redirect("UniversityHomePage.aspx");

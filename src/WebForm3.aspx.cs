@@ -36,8 +36,8 @@ namespace AWSProject
             String username = txtUserName.Text;
             String password = txtPassword.Text;
             String email = txtEmail.Text;
-            int uid = 0;
-            int returnVal = dal.addUser(username, password, email, uid);
+            int loginType = 0;
+            int returnVal = dal.addUser(username, password, email, loginType);
             if (returnVal == 0)
             {
                 ClientScript.RegisterStartupScript(GetType(), "message", "alert('User Added Successfully'); window.location = 'Login.aspx';", true);
@@ -51,11 +51,11 @@ namespace AWSProject
 
         protected void btnUniversityRegister_Click(object sender, EventArgs e)
         {
-            int uid = 1;
+            int loginType = 1;
             String username = txtUnivUserName.Text;
             String password = txtUnivPassword.Text;
             String email = txtUnivEmail.Text;
-            int returnVal = dal.addUser(username, password, email, uid);
+            int returnVal = dal.addUser(username, password, email, loginType);
             if (returnVal == 0)
             {
                 Response.Redirect("Login.aspx");
