@@ -32,7 +32,7 @@ namespace AWSProject
             }
             if (dal.validateLogin(txtUserName.Text, txtPassword.Text, loginType) != 0)
             {
-                Session["uId"] = dal.getId(txtUserName.Text, txtPassword.Text);
+                Session["uid"] = dal.getId(txtUserName.Text, txtPassword.Text);
                 Session["loginType"] = loginType;
                 if (loginType == 0)
                     Response.Redirect("StudentHomePage.aspx");

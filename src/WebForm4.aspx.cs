@@ -14,7 +14,7 @@ namespace AWSProject
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
-            int uId = Convert.ToInt32(Session["uId"]);
+            int uId = Convert.ToInt32(Session["uid"]);
             int gre;
             int toefl;
             int returnVal = int.TryParse(txtGRE.Text, out gre) && int.TryParse(txtTOEFL.Text, out toefl) ? dal.updateStudentProfile(uId, txtFirstName.Text, txtLastName.Text, txtEmail.Text, gre, toefl, txtUniversity.Text) : 1;
