@@ -23,13 +23,13 @@ namespace AWSProject
             return (List<int>)HttpContext.Current.Session[key];
         }
 
-        public void getId(List<int> id)
+        public void setIds(List<int> id)
         {
             ids = id;
 
         }
 
-        public void getCId(List<int> id)
+        public void setCIds(List<int> id)
         {
             cids = id;
         }
@@ -121,8 +121,8 @@ namespace AWSProject
 
             }
             temp t = new temp();
-            t.getId(univIds);
-            t.getCId(cIds);
+            t.setIds(univIds);
+            t.setCIds(cIds);
         }
     }
 
