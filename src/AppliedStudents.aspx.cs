@@ -21,7 +21,6 @@ namespace AWSProject
         protected void gvAppliedStudents_RowCommand(object sender, GridViewCommandEventArgs e)
         {
             int index = Convert.ToInt32(e.CommandArgument);
-            GridViewRow gr = gvAppliedStudents.Rows[index];
             int uid, sid;
             uid = Convert.ToInt32(gvAppliedStudents.DataKeys[index].Values[0]);
             sid = Convert.ToInt32(gvAppliedStudents.DataKeys[index].Values[1]);

@@ -11,19 +11,16 @@ namespace AWSProject
     public partial class WebForm8 : System.Web.UI.Page
     {
         DataAccessLayer dal = new DataAccessLayer();
-        private List<int> uids = new List<int>();
-        private List<int> cIds = new List<int>();
+        private List<int> uids;
+        private List<int> cIds;
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            int sid = Convert.ToInt32(Request.QueryString["uid"]);
             uids = temp.ids;
             cIds = temp.cids;
-            DataSet cart = new DataSet();
+            DataSet cart = dal.universityCart(uids, cIds);
 
-            cart = dal.universityCart(uids, cIds);
-
-            GridView1.DataSource = dal.universityCart(uids, cIds);
+            GridView1.DataSource = cart;
             GridView1.DataBind();
             int sum = 0;
             foreach (DataRow drow in cart.Tables[0].Rows)
@@ -46,8 +43,6 @@ namespace AWSProject
         protected void btnPay_Click(object sender, EventArgs e)
         {
             Panel1.Visible = true;
-            uids.ToArray();
-            cIds.ToArray();
             AWSProject.pay.Payment payport = new AWSProject.pay.Payment();
             for (int i = 0; i < uids.Count; i++)
             {

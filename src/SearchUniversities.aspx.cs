@@ -91,8 +91,7 @@ namespace AWSProject
                 course4 = this.cblCourses.Items[3].ToString();
             }
 
-            DataSet dataset = new DataSet();
-            dataset = dal.getUniversities(ddlState.SelectedValue.ToString(), ddlCountry.SelectedValue.ToString(), ddlUniversityName.SelectedValue.ToString(),
+            DataSet dataset = dal.getUniversities(ddlState.SelectedValue, ddlCountry.SelectedValue, ddlUniversityName.SelectedValue,
             course1, course2, course3, course4);
 
             gvUniversities.DataSource = dataset;
@@ -111,7 +110,6 @@ namespace AWSProject
                 hlShopping.Visible = true;
                 lblNoOfItems.Visible = true;
                 int index = Convert.ToInt32(e.CommandArgument);
-                GridViewRow gr = gvUniversities.Rows[index];
                 int uid = Convert.ToInt32(gvUniversities.DataKeys[index].Values[0]);
                 int cid = Convert.ToInt32(gvUniversities.DataKeys[index].Values[1]);
                 univIds.Add(uid);

@@ -10,7 +10,6 @@ namespace AWSProject
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            int uid = Convert.ToInt32(Session["uid"]);
             string uName;
             string uState;
             string uCountry;

@@ -16,7 +16,6 @@ namespace AWSProject
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
-            int uid = Convert.ToInt32(Session["uid"]);
             string uName;
             string uState;
             string uCountry;
