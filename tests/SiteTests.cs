@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AWSProject.Tests
 {
-    public class JobTests
+    public class SiteTests
     {
         static string NewName(string kind)
         {
